@@ -318,7 +318,7 @@ namespace Debug_Tool
                             // Indexing Channels throws KeyNotFoundException if the opened channel
                             // number was never added through addChannelItem.
                             ChannelItem channelReference = (ChannelItem)Channels[channel];
-                            channelReference.EAntState = Types.AntState.Searching;
+                            channelReference.EAntState = ANT_ReferenceLibrary.ChannelStatus.Searching;
                         }
                     }
                     break;
