@@ -68,8 +68,6 @@ namespace Debug_Tool
                     case "networkNum":
                         NetworkNumber = byte.Parse(childElement.Value);
                         break;
-                    // This value is read but never written back by ToXElement, so a
-                    // read-then-write loses it.
                     case "configurationFilePath":
                         ConfigFileString = childElement.Value;
                         break;
@@ -93,6 +91,8 @@ namespace Debug_Tool
             var msgPeriod = new XElement("msgPeriod", new XAttribute("type", ChannelPeriod.GetType()), ChannelPeriod);
             var networkNum = new XElement("networkNum", new XAttribute("type", NetworkNumber.GetType()), NetworkNumber);
             var channelProfile = new XElement("ChannelProfile", deviceNumber, deviceType, transmissionType, radioFreq, msgPeriod, networkNum);
+            if (ConfigFileString != null)
+                channelProfile.Add(new XElement("configurationFilePath", ConfigFileString));
             return channelProfile;
         }
     }

@@ -145,9 +145,8 @@ namespace Debug_Tool
             List<DeviceItem> deviceItemList = new List<DeviceItem>();
             uint numDetectedUSBDevices = ANT_Managed_Library.ANT_Common.getNumDetectedUSBDevices();
 
-            // Debug logging always starts off after acquisition, even if the checkbox is still
-            // ticked, until the checkbox changes again.
-            ANT_Managed_Library.ANT_Common.disableDebugLogs();
+            // Debug logging follows the checkbox after acquisition.
+            checkBoxDeviceLogging_CheckedChanged(this, EventArgs.Empty);
             if (numDetectedUSBDevices != 0)
             {
                 // The first ANT_Exception stops the loop, so devices after one that is in use or

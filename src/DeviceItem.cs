@@ -333,10 +333,6 @@ namespace Debug_Tool
             ChannelItem channelToClose = (ChannelItem)sender;
             listBoxChannels.Items.Remove(channelToClose);
             Channels.Remove(channelToClose.ChannelNumber);
-            
-            // Closing any single channel window also stops the USB health check for the whole
-            // device, so the timer stays off until a new DeviceItem is constructed.
-            USBTestTimer.Enabled = false;
         }
         private void USBTestTimer_Tick(object sender, EventArgs e)
         {
