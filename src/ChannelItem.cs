@@ -162,8 +162,9 @@ namespace Debug_Tool
             EAntState = ANT_ReferenceLibrary.ChannelStatus.Tracking;
             byte key = data[0];
             ConfigRecord record = configRecords[key];
+            string bytes = BitConverter.ToString(data);
             string name = "key " + key;
-            string value = BitConverter.ToString(data);
+            string value = bytes;
             if (record.bSet)
             {
                 name = record.keyname;
@@ -183,14 +184,14 @@ namespace Debug_Tool
             }
             string row = name + ": " + value;
             int index;
-            if (record.bSticky && stickyRows.TryGetValue(key, out index))
-                listBoxValues.Items[index] = row;
-            else if (record.bSticky)
-                stickyRows[key] = listBoxValues.Items.Add(row);
-            else
+            if (!record.bSticky)
                 listBoxValues.Items.Add(row);
+            else if (stickyRows.TryGetValue(key, out index))
+                listBoxValues.Items[index] = row;
+            else
+                stickyRows[key] = listBoxValues.Items.Add(row);
             if (Logging)
-                logWriter.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + ", " + BitConverter.ToString(data) + ", " + name + ", " + value);
+                logWriter.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + ", " + bytes + ", " + name + ", " + value);
         }
         #endregion
 
