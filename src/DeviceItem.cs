@@ -289,8 +289,9 @@ namespace Debug_Tool
                 newChannelItem.ApplyConfigFile("config.txt");
                 addChannelItem(newChannelItem, i);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Could not add a channel to " + DeviceName + ": " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void addChannelItem(ChannelItem newChannelItem, int channelNumber)
@@ -409,11 +410,12 @@ namespace Debug_Tool
             //It's a SingleDeviceProfile
             XElement xDeviceProfile = ((XElement)xDocument.FirstNode).Element("DeviceProfile");
 
-            // Existing channels and networks are cleared before the profile is applied; if
-            // ApplyDeviceProfile then rejects the profile, the device is left empty with only
-            // network 0 set.
-            resetDeviceItem();
-            ApplyDeviceProfile(new DeviceItemProfile(xDeviceProfile));
+            // Existing channels and networks are cleared only when the profile fits the device;
+            // ApplyDeviceProfile rejects one that does not, and the device keeps its setup.
+            DeviceItemProfile deviceProfile = new DeviceItemProfile(xDeviceProfile);
+            if (deviceProfile.ChannelProfiles.Count <= Capabilities.maxANTChannels && deviceProfile.Networks.Count <= Capabilities.maxNetworks)
+                resetDeviceItem();
+            ApplyDeviceProfile(deviceProfile);
             
         }
         private void editNetworksToolStripMenuItem_Click(object sender, EventArgs e)
