@@ -231,13 +231,12 @@ namespace Debug_Tool
         {
             if (Channels.Count != 0)
             {
-                // Index 2 is the "Edit Networks" entry, so network editing is only allowed while
-                // the device has no channels.
-                contextMenuStripDeviceItem.Items[2].Enabled = false;    //BAD: Magic numbers!
+                // Network editing is only allowed while the device has no channels.
+                editNetworksToolStripMenuItem.Enabled = false;
             }
             else
             {
-                contextMenuStripDeviceItem.Items[2].Enabled = true;
+                editNetworksToolStripMenuItem.Enabled = true;
             }
             contextMenuStripDeviceItem.Show(MousePosition);
         }
