@@ -157,15 +157,12 @@ namespace Debug_Tool
         internal DeviceItemProfile ToDeviceItemProfile()
         {
             List<ChannelItemProfile> channelProfiles = new List<ChannelItemProfile>();
-            ChannelItemProfile currentChannelItemProfile;
             foreach (KeyValuePair<int, ChannelItem> currentEntry in Channels)
             {
-                currentChannelItemProfile = currentEntry.Value.ToChannelItemProfile();
-                channelProfiles.Add(currentChannelItemProfile);
+                channelProfiles.Add(currentEntry.Value.ToChannelItemProfile());
             }
 
-            DeviceItemProfile newDeviceItemProfile = new DeviceItemProfile(this.DeviceName, channelProfiles, this.DeviceNetworks);
-            return newDeviceItemProfile;
+            return new DeviceItemProfile(this.DeviceName, channelProfiles, this.DeviceNetworks);
         }
         internal void ApplyDeviceProfile(DeviceItemProfile deviceProfile)
         {
@@ -299,9 +296,6 @@ namespace Debug_Tool
             Channels.Add(channelNumber, newChannelItem);
             Channels[channelNumber].Show();
             listBoxChannels.Items.Add(newChannelItem);
-            // Setting the parameter to null has no effect outside this method; the dictionary, the
-            // list box and the event handler still reference the item.
-            newChannelItem = null;
         }
         private void DeviceResponse(ANT_Response response)
         {
@@ -317,8 +311,7 @@ namespace Debug_Tool
                             byte channel = response.messageContents[0];
                             // Indexing Channels throws KeyNotFoundException if the opened channel
                             // number was never added through addChannelItem.
-                            ChannelItem channelReference = (ChannelItem)Channels[channel];
-                            channelReference.EAntState = ANT_ReferenceLibrary.ChannelStatus.Searching;
+                            Channels[channel].EAntState = ANT_ReferenceLibrary.ChannelStatus.Searching;
                         }
                     }
                     break;
@@ -419,12 +412,11 @@ namespace Debug_Tool
         }
         private void editNetworksToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form newEditor = new EditNetworks((int)UnderlyingDevice.getDeviceCapabilities().maxNetworks, DeviceNetworks, DeviceName);
+            EditNetworks newEditor = new EditNetworks(UnderlyingDevice.getDeviceCapabilities().maxNetworks, DeviceNetworks, DeviceName);
             newEditor.ShowDialog();
-            List<Types.Network> newNetworkList = ((EditNetworks)newEditor).NetworkList;
+            List<Types.Network> newNetworkList = newEditor.NetworkList;
             newEditor.Dispose();
             updateNetworks(newNetworkList);
-            return;
         }
         private void saveDeviceProfileToolStripMenuItem_Click(object sender, EventArgs e)
         {
