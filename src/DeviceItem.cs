@@ -40,9 +40,9 @@ namespace Debug_Tool
             {
                 deviceName = value;
                 labelDeviceName.Text = DeviceName;
-                foreach (KeyValuePair<int, ChannelItem> endItem in Channels)
+                foreach (KeyValuePair<int, ChannelItem> channelEntry in Channels)
                 {
-                    endItem.Value.DeviceName = deviceName;
+                    channelEntry.Value.DeviceName = deviceName;
                 }
             }
         }
@@ -186,14 +186,14 @@ namespace Debug_Tool
             DeviceName = deviceProfile.Name;
 
             int i = 0;
-            ANT_Channel currentANTChannelItem;
+            ANT_Channel currentANTChannel;
             ChannelItem currentChannelItem;
             foreach (ChannelItemProfile currentChannelProfile in deviceProfile.ChannelProfiles)
             {
                 // Profile channels are assigned to hardware channels 0, 1, 2 in list order; a
                 // channel number that the profile held before saving is not used here.
-                currentANTChannelItem = UnderlyingDevice.getChannel(i);
-                currentChannelItem = new ChannelItem(currentANTChannelItem, DeviceNetworks, DeviceName, "config.txt");
+                currentANTChannel = UnderlyingDevice.getChannel(i);
+                currentChannelItem = new ChannelItem(currentANTChannel, DeviceNetworks, DeviceName, "config.txt");
                 currentChannelItem.ApplyConfigFile("config.txt");
                 currentChannelItem.ApplyChannelItemProfile(currentChannelProfile);
                 addChannelItem(currentChannelItem, i);
@@ -280,8 +280,8 @@ namespace Debug_Tool
             //Create item and show it.
             try
             {
-                ANT_Channel anTChannel = UnderlyingDevice.getChannel(i);
-                ChannelItem newChannelItem = new ChannelItem(anTChannel, this.DeviceNetworks, this.DeviceName, "config.txt");
+                ANT_Channel antChannel = UnderlyingDevice.getChannel(i);
+                ChannelItem newChannelItem = new ChannelItem(antChannel, this.DeviceNetworks, this.DeviceName, "config.txt");
                 newChannelItem.ApplyConfigFile("config.txt");
                 addChannelItem(newChannelItem, i);
             }
@@ -356,13 +356,13 @@ namespace Debug_Tool
             {
                 return;
             }
-            KeyValuePair<int, ChannelItem>[] endChannels = Channels.ToArray();
-            for (int i = endChannels.Count() - 1; i >= 0; i--)
+            KeyValuePair<int, ChannelItem>[] channelSnapshot = Channels.ToArray();
+            for (int i = channelSnapshot.Count() - 1; i >= 0; i--)
             {
                 // Iterates a snapshot array from last to first because closing a ChannelItem
                 // raises FormClosing, which removes it from Channels; enumerating the dictionary
                 // directly would throw once it changes.
-                endChannels[i].Value.Close();
+                channelSnapshot[i].Value.Close();
             }
         }
         private void releaseUnderlyingDevice()
