@@ -19,7 +19,7 @@ namespace Debug_Tool
             this.Text = Assembly.GetExecutingAssembly().GetName().Name + " v" + Assembly.GetExecutingAssembly().GetName().Version;
             // Radios are acquired while the form is built, so the list already holds them when the
             // form first shows.
-            flowLayoutPanelDevices.Controls.AddRange(aquireDevices().ToArray());
+            flowLayoutPanelDevices.Controls.AddRange(acquireDevices().ToArray());
         }
         private void checkBoxDeviceLogging_CheckedChanged(object sender, EventArgs e)
         {
@@ -46,7 +46,7 @@ namespace Debug_Tool
             foreach (DeviceItem deviceItem in flowLayoutPanelDevices.Controls)
                 deviceItem.IsSelected = false;
             
-            senderItem.IsSelected = true; ;
+            senderItem.IsSelected = true;
 
             if(e.Button == MouseButtons.Right)
                 senderItem.rightClicked();
@@ -54,8 +54,7 @@ namespace Debug_Tool
         }
         private void saveMultiDeviceProfileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            String message = "MultiDeviceProfile";
-            String path = UserFileTools.getXmlSavePathFromUser(message);
+            String path = UserFileTools.getXmlSavePathFromUser("MultiDeviceProfile");
             // A null path means the user cancelled the dialog, and nothing is written.
             if (path == null) //User did not select path
                 return;
@@ -64,8 +63,8 @@ namespace Debug_Tool
             // The XML comment stores the tool name, version and creation time. Loading reads only
             // elements, so this comment does not count as a profile.
             root.Add(new XComment(Assembly.GetExecutingAssembly().GetName().Name + " v" + Assembly.GetExecutingAssembly().GetName().Version + " Multi Device Profile - Created:" + DateTime.Now.ToString()));
-            foreach (DeviceItem deiceItem in flowLayoutPanelDevices.Controls)
-                root.Add(deiceItem.ToDeviceItemProfile().ToXElement());
+            foreach (DeviceItem deviceItem in flowLayoutPanelDevices.Controls)
+                root.Add(deviceItem.ToDeviceItemProfile().ToXElement());
             doc.AddFirst(root);
             doc.Save(path);
         }
@@ -140,7 +139,7 @@ namespace Debug_Tool
         /// Creates one DeviceItem for each detected USB device and wires its click and release
         /// events. An empty list is returned when no device is detected.
         /// </summary>
-        private List<DeviceItem> aquireDevices()
+        private List<DeviceItem> acquireDevices()
         {
             List<DeviceItem> deviceItemList = new List<DeviceItem>();
             uint numDetectedUSBDevices = ANT_Managed_Library.ANT_Common.getNumDetectedUSBDevices();
@@ -193,7 +192,7 @@ namespace Debug_Tool
             // Devices are released before being acquired again, since a device still held would be
             // reported as in use.
             releaseAllDevices();
-            flowLayoutPanelDevices.Controls.AddRange(aquireDevices().ToArray());
+            flowLayoutPanelDevices.Controls.AddRange(acquireDevices().ToArray());
         }
         private void releaseAllDevices()
         {
