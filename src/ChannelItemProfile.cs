@@ -42,13 +42,11 @@ namespace Debug_Tool
         /// </summary>
         public ChannelItemProfile(XElement element)
         {
-            var childElements = element.Elements();
-            foreach (var childElement in childElements)
+            foreach (var childElement in element.Elements())
             {
                 // Names are matched exactly and case-sensitively, so "DeviceNumber" would be
                 // ignored.
-                var value = childElement.Name.ToString();
-                switch (value)
+                switch (childElement.Name.ToString())
                 {
                     case "deviceNumber":
                         DeviceNumber = ushort.Parse(childElement.Value);
